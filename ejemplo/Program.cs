@@ -12,9 +12,10 @@ var opciones = new DbContextOptionsBuilder<ApplicationDbContext>()
 using var db = new ApplicationDbContext(opciones);
 db.Database.Migrate();
 
+var ahora = DateTime.UtcNow;
 foreach (var descripcion in args)
 {
-    db.Bodegas.Add(new Bodega { Descripcion = descripcion, FechaCreacion = DateTime.UtcNow, FechaActualizacion = DateTime.UtcNow });
+    db.Bodegas.Add(new Bodega { Descripcion = descripcion, FechaCreacion = ahora, FechaActualizacion = ahora });
 }
 db.SaveChanges();
 
