@@ -28,10 +28,7 @@ namespace SistemaInventario.AccesoDatos.Configuracion
                    .IsRequired(false);
 
             // Seeder: registro inicial
-            var now = DateTime.SpecifyKind(
-                new DateTime(2025, 9, 6, 20, 56, 35, 385, DateTimeKind.Utc).AddTicks(80),
-                DateTimeKind.Utc
-            );
+            var now = new DateTime(2025, 9, 6, 20, 56, 35, 385, DateTimeKind.Utc).AddTicks(80);
 
             // Seed values are fixed constants. A clock-based value would differ on every model
             // build and make each new migration report a data change. Id 1 must stay unique among

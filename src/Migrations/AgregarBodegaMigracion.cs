@@ -19,9 +19,7 @@ namespace SistemaInventario.AccesoDatos.Migrations
 
             // Fixed UTC instant built the same way as the HasData seed, so the inserted row
             // matches what the model expects.
-            var now = DateTime.SpecifyKind(
-                new DateTime(2025, 9, 6, 20, 56, 35, 385, DateTimeKind.Utc).AddTicks(80),
-                DateTimeKind.Utc);
+            var now = new DateTime(2025, 9, 6, 20, 56, 35, 385, DateTimeKind.Utc).AddTicks(80);
 
             // Inserts the Bodega row with Id 1; this fails if a row with that key already exists.
             migrationBuilder.InsertData(
